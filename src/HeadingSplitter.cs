@@ -40,7 +40,7 @@ namespace SectionSplitter {
 				count++;
 				artifactCol.Add(new TLArtifact(Convert.ToString(count),
 											   res));
-				filePath = outDir + "\\S" + count +".txt";
+				filePath = Path.Combine(outDir, "S" + count + ".txt");
 				// An existing file with the same name is overwritten.
 				File.WriteAllText(filePath, res);
 				Logger.Trace("Wrote out result to " + filePath );
