@@ -49,14 +49,14 @@ namespace SectionSplitter {
 			Workspace.Store("outputName", artifactCol);
 		}
 	public static List<string> get_items (string[] lines){
-			int maxTokens = 25;
-			int minTokens = 4;
+			int maxLength = 25;
+			int minLength = 4;
 			List<string> result = new List<string>();
 			int count = 0;
 			string tmptext = "";
 			foreach(var line in lines){
 				// new text to be added
-				if ((line.Length < maxTokens) && (line.Length > minTokens)){
+				if ((line.Length < maxLength) && (line.Length > minLength)){
 					// add on list
 					if (count > 0){
 						result.Add(tmptext);
