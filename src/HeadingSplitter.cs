@@ -62,8 +62,7 @@ namespace SectionSplitter {
 						result.Add(tmptext);
 					}
 					// a new start
-					tmptext = "";
-					tmptext += line;
+					tmptext = line;
 					count++;
 				}
 				else
